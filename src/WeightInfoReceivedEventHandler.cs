@@ -5,6 +5,17 @@ namespace SartoConnect
 
     public delegate void WeightInfoReceivedEventHandler(object sender, WeightInfoReceivedEventArgs e);
 
+    public class WeightDataReceivedEventArgs : EventArgs
+    {
+
+        public string Result { get; set; }
+
+        public WeightDataReceivedEventArgs(string result)
+        {
+            Result = result;
+        }
+    }
+
     public class WeightInfoReceivedEventArgs : EventArgs
     {
 
