@@ -38,6 +38,7 @@ namespace SartoConnect
         private readonly List<byte> _in = new List<byte>();
         private volatile bool _open;
         private int _fd = -1;
+        private int _readers;
         private Thread _reader;
 
         public int DataBits { get; set; } = 8;
@@ -133,21 +134,26 @@ namespace SartoConnect
                     Thread.Sleep(10);
                     continue;
                 }
+                bool forEvent;
                 lock (_in)
                 {
                     for (int i = 0; i < count; i++)
                     {
                         _in.Add(buffer[i]);
                     }
+                    forEvent = _readers == 0;
                     Monitor.PulseAll(_in);
                 }
-                ThreadPool.QueueUserWorkItem(RaiseDataReceived);
+                if (forEvent)
+                {
+                    ThreadPool.QueueUserWorkItem(RaiseDataReceived);
+                }
             }
         }
 
         /// <summary>
-        /// Raised only while enough bytes still wait: a reply that a waiting read already took
-        /// raises nothing.
+        /// Raised only for bytes that no read was waiting for, and only while enough of them still
+        /// wait: a reply that a read takes raises nothing.
         /// </summary>
         private void RaiseDataReceived(object state)
         {
@@ -164,19 +170,27 @@ namespace SartoConnect
         private void WaitFor(Func<bool> ready)
         {
             var deadline = DateTime.UtcNow.AddMilliseconds(ReadTimeout);
-            while (!ready())
+            _readers++;
+            try
             {
-                if (ReadTimeout == InfiniteTimeout)
+                while (!ready())
                 {
-                    Monitor.Wait(_in);
-                    continue;
+                    if (ReadTimeout == InfiniteTimeout)
+                    {
+                        Monitor.Wait(_in);
+                        continue;
+                    }
+                    var left = deadline - DateTime.UtcNow;
+                    if (left <= TimeSpan.Zero)
+                    {
+                        throw new TimeoutException("The operation has timed out.");
+                    }
+                    Monitor.Wait(_in, left);
                 }
-                var left = deadline - DateTime.UtcNow;
-                if (left <= TimeSpan.Zero)
-                {
-                    throw new TimeoutException("The operation has timed out.");
-                }
-                Monitor.Wait(_in, left);
+            }
+            finally
+            {
+                _readers--;
             }
         }
 
