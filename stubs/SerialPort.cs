@@ -137,10 +137,7 @@ namespace SartoConnect
                 bool forEvent;
                 lock (_in)
                 {
-                    for (int i = 0; i < count; i++)
-                    {
-                        _in.Add(buffer[i]);
-                    }
+                    _in.AddRange(new ArraySegment<byte>(buffer, 0, count));
                     forEvent = _readers == 0;
                     Monitor.PulseAll(_in);
                 }
