@@ -118,12 +118,7 @@ namespace SartoConnect.Tests
 
         public void Pump(int milliseconds)
         {
-            var sw = Stopwatch.StartNew();
-            while (sw.ElapsedMilliseconds < milliseconds)
-            {
-                Application.DoEvents();
-                Thread.Sleep(10);
-            }
+            WaitFor(() => false, milliseconds);
         }
 
         /// <summary>
