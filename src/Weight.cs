@@ -86,6 +86,10 @@ namespace SartoConnect
         /// </summary>
         private volatile string _valueWeight;
         private volatile Int32[] _arrTimeOut = new Int32[IterTimeOut];
+        /// <summary>
+        /// Held while a command waits for its reply, so that SpDataReceived cannot take it.
+        /// </summary>
+        private readonly object _portLock = new object();
         public bool IsConnection;
 
         /// <summary>
@@ -246,9 +250,10 @@ namespace SartoConnect
                             WeightInfoReceivedEventArgs.data, WeightInfoReceivedEventArgs.unit,
                             WeightInfoReceivedEventArgs.lineFormat, WeightInfoReceivedEventArgs.discreteness));
                     IsConnection = true;
-                    // The handler is attached only after identification. Its ReadTo would
-                    // otherwise consume the replies to the serial number, model and print
-                    // commands.
+                    // The handler is attached only after identification and after the background
+                    // timing task. Its ReadTo would otherwise consume the replies to the serial
+                    // number, model and print commands.
+                    PauseToConnect();
                     _sp.DataReceived += SpDataReceived;
                     return WeightInfoReceivedEventArgs.lineFormat != 0;
                 }
@@ -448,20 +453,23 @@ namespace SartoConnect
             }
             PauseToConnect();     
             string line;
-            try
-            {                          
-                _sp.Write(sbiCommand);
-                line = _sp.ReadTo(DefaultNewLine);                         
-            }
-            catch (Exception ex)
+            lock (_portLock)
             {
-                Log.ErrorException("GetDataWeigth: " + ex.Message+" ReadTimeout: "+ _sp.ReadTimeout + " WriteTimeout: " + _sp.WriteTimeout,ex);
-                Log.Trace("BytesToRead="+ _sp.BytesToRead + " BytesToWrite=" + _sp.BytesToWrite);                
-                // Both buffers are emptied so that the next command does not pick up a late or
-                // partial reply. Callers receive null on any failure.
-                _sp.DiscardInBuffer();
-                _sp.DiscardOutBuffer();
-                return null;
+                try
+                {                          
+                    _sp.Write(sbiCommand);
+                    line = _sp.ReadTo(DefaultNewLine);                         
+                }
+                catch (Exception ex)
+                {
+                    Log.ErrorException("GetDataWeigth: " + ex.Message+" ReadTimeout: "+ _sp.ReadTimeout + " WriteTimeout: " + _sp.WriteTimeout,ex);
+                    Log.Trace("BytesToRead="+ _sp.BytesToRead + " BytesToWrite=" + _sp.BytesToWrite);                
+                    // Both buffers are emptied so that the next command does not pick up a late or
+                    // partial reply. Callers receive null on any failure.
+                    _sp.DiscardInBuffer();
+                    _sp.DiscardOutBuffer();
+                    return null;
+                }
             }
             return line;
         }
@@ -498,7 +506,16 @@ namespace SartoConnect
         {
             try
             {
-                var data = _sp.ReadTo(DefaultNewLine);
+                string data;
+                lock (_portLock)
+                {
+                    // Nothing is left when GetDataWeigth has already taken the reply.
+                    if (_sp.BytesToRead == 0)
+                    {
+                        return;
+                    }
+                    data = _sp.ReadTo(DefaultNewLine);
+                }
                 WeightDataEvent?.Invoke(sender, new WeightDataReceivedEventArgs(data));
             }
             catch (Exception ex)

@@ -38,7 +38,6 @@ namespace SartoConnect
         private readonly List<byte> _in = new List<byte>();
         private volatile bool _open;
         private int _fd = -1;
-        private int _readers;
         private Thread _reader;
 
         public int DataBits { get; set; } = 8;
@@ -134,23 +133,18 @@ namespace SartoConnect
                     Thread.Sleep(10);
                     continue;
                 }
-                bool forEvent;
                 lock (_in)
                 {
                     _in.AddRange(new ArraySegment<byte>(buffer, 0, count));
-                    forEvent = _readers == 0;
                     Monitor.PulseAll(_in);
                 }
-                if (forEvent)
-                {
-                    ThreadPool.QueueUserWorkItem(RaiseDataReceived);
-                }
+                ThreadPool.QueueUserWorkItem(RaiseDataReceived);
             }
         }
 
         /// <summary>
-        /// Raised only for bytes that no read was waiting for, and only while enough of them still
-        /// wait: a reply that a read takes raises nothing.
+        /// Raised only while enough bytes still wait: a reply that a waiting read already took
+        /// raises nothing.
         /// </summary>
         private void RaiseDataReceived(object state)
         {
@@ -167,27 +161,19 @@ namespace SartoConnect
         private void WaitFor(Func<bool> ready)
         {
             var deadline = DateTime.UtcNow.AddMilliseconds(ReadTimeout);
-            _readers++;
-            try
+            while (!ready())
             {
-                while (!ready())
+                if (ReadTimeout == InfiniteTimeout)
                 {
-                    if (ReadTimeout == InfiniteTimeout)
-                    {
-                        Monitor.Wait(_in);
-                        continue;
-                    }
-                    var left = deadline - DateTime.UtcNow;
-                    if (left <= TimeSpan.Zero)
-                    {
-                        throw new TimeoutException("The operation has timed out.");
-                    }
-                    Monitor.Wait(_in, left);
+                    Monitor.Wait(_in);
+                    continue;
                 }
-            }
-            finally
-            {
-                _readers--;
+                var left = deadline - DateTime.UtcNow;
+                if (left <= TimeSpan.Zero)
+                {
+                    throw new TimeoutException("The operation has timed out.");
+                }
+                Monitor.Wait(_in, left);
             }
         }
 

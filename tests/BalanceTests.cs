@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.IO.Ports;
 using System.Windows.Forms;
@@ -66,12 +67,17 @@ namespace SartoConnect.Tests
         {
             using (var w = new Window())
             {
+                var shown = new List<string>();
+                w.Get<TextBox>("textBoxResult").TextChanged += (sender, e) => shown.Add(w.Text("textBoxResult"));
                 w.Set("textBoxCommand", "P;x2_");
                 w.Connect(Balances.Port16);
                 Assert.True(w.WaitFor(() => w.Text("textBoxResult") == Window.Reading16));
                 Assert.True(w.WaitFor(() => w.Text("textBoxResult") == "12345678"));
                 _balances.Type("250.5");
                 Assert.True(w.WaitFor(() => w.Text("textBoxResult") == "+    250.5 g  "));
+                w.Pump(1000);
+                // No reply is lost to the handler that waits for the print key.
+                Assert.DoesNotContain("Ожидание", shown);
                 w.Set("textBoxCommand", "T");
                 Assert.True(w.WaitFor(() => w.Text("textBoxResult") == "Ожидание"));
             }
