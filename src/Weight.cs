@@ -352,7 +352,7 @@ namespace SartoConnect
                 {
                     string str;
                     _arrTimeOut[i] = TimeOut(out str);
-                    _valueWeight = str;
+                    _valueWeight = str ?? _valueWeight;
                 }           
                 // The slowest of the five samples becomes both timeouts. For example, samples of
                 // 420, 380, 450, 400 and 410 give 450 ms.
@@ -382,7 +382,7 @@ namespace SartoConnect
             time.Stop();
             // Adds a 300 ms margin to the measured round trip, so a reply that takes 120 ms gives
             // a timeout of 420 ms.
-            var tmp = time.Elapsed.Milliseconds + 300;
+            var tmp = (int)time.Elapsed.TotalMilliseconds + 300;
             Log.Trace("Timeout: "+ tmp);
 
             return tmp;
