@@ -501,6 +501,12 @@ namespace SartoConnect
         {
             if (!radioButtonPrint.Checked)
             {
+                // Leaving print mode drops the handler, so the print key cannot stop the polling
+                // of the chosen mode.
+                if (_w != null)
+                {
+                    _w.WeightDataEvent -= WWeightDataEvent;
+                }
                 return;
             }
 

@@ -117,6 +117,14 @@ namespace SartoConnect.Tests
                 _balances.Type("p");
                 Assert.True(w.WaitFor(() => w.Text("textBoxResult") == "W=" + Window.Reading16));
                 Assert.True(w.WaitFor(() => Clipboard.GetText() == "W=" + Window.Reading16));
+                // In another mode the print key no longer stops the polling.
+                w.Set("textBoxCommand", "P");
+                _balances.Type("3.5");
+                w.Get<RadioButton>("radioButtonTimer").Checked = true;
+                Assert.True(w.WaitFor(() => w.Text("textBoxResult") == "W=+      3.5 g  "));
+                _balances.Type("p");
+                _balances.Type("7.25");
+                Assert.True(w.WaitFor(() => w.Text("textBoxResult") == "W=+     7.25 g  "));
             }
         }
 
