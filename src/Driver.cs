@@ -530,14 +530,15 @@ namespace SartoConnect
             // Stops any polling task so readings from the print key are not mixed with polled
             // ones.
             CloseThread();
-            SetTextResultAsunc(TextReplaceToAfter(textBoxTextTo.Text + TextReplace(e.Result, textBoxOldText.Text, textBoxNewText.Text) + textBoxTextAfter.Text));
+            string text = TextReplaceToAfter(textBoxTextTo.Text + TextReplace(e.Result, textBoxOldText.Text, textBoxNewText.Text) + textBoxTextAfter.Text);
+            SetTextResultAsunc(text);
             if (checkBoxCopyBuff.Checked)
             {
-                ClipboardCopy(textBoxResult.Text);
+                ClipboardCopy(text);
             }
             if (checkBoxSaveFile.Checked)
             {
-                FileSave(textBoxResult.Text);
+                FileSave(text);
             }
         }
 

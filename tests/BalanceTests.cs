@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.IO.Ports;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -117,6 +118,11 @@ namespace SartoConnect.Tests
                 _balances.Type("p");
                 Assert.True(w.WaitFor(() => w.Text("textBoxResult") == "W=" + Window.Reading16));
                 Assert.True(w.WaitFor(() => Clipboard.GetText() == "W=" + Window.Reading16));
+                // A window too busy to show the reading at once still copies that reading.
+                _balances.Type("250.5");
+                _balances.Type("p");
+                Thread.Sleep(500);
+                Assert.True(w.WaitFor(() => Clipboard.GetText() == "W=+    250.5 g  "));
                 // In another mode the print key no longer stops the polling.
                 w.Set("textBoxCommand", "P");
                 _balances.Type("3.5");
