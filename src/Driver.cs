@@ -822,8 +822,12 @@ namespace SartoConnect
 
         private void NumericUpDownTimerValueChanged(object sender, EventArgs e)
         {
-            // Takes effect from the next round of a running loop.
-            _pauseTimer = (int)numericUpDownTimer.Value * 1000;
+            // In timer mode, takes effect from the next round of a running loop; realtime mode
+            // keeps its zero period.
+            if (radioButtonTimer.Checked)
+            {
+                _pauseTimer = (int)numericUpDownTimer.Value * 1000;
+            }
         }
 
         private void ButtonMakeNumberClick(object sender, EventArgs e)
