@@ -111,7 +111,7 @@ namespace SartoConnect
                 comboBoxBaudRate.SelectedIndex = comboBoxBaudRate.Items.IndexOf(_ps.BaudRate);
             }
 
-            foreach (var i in Weight.WeigthDataBits)
+            foreach (var i in Weight.WeightDataBits)
             {
                 comboBoxDataBits.Items.Add(i);
             }
@@ -194,7 +194,7 @@ namespace SartoConnect
 
             if (_w != null)
             {
-                _w.DisConecttion();
+                _w.Disconnection();
             }
 
             //Сохранить настройки
@@ -358,7 +358,7 @@ namespace SartoConnect
 
                 if (_w != null)
                 {
-                    _w.DisConecttion();
+                    _w.Disconnection();
                 }
                 _w = null;
 
@@ -743,7 +743,7 @@ namespace SartoConnect
                         Thread.Sleep(_pause);
                     }
 
-                    string value = _w.GetDataWeigth(commands[i]);
+                    string value = _w.GetDataWeight(commands[i]);
                     // A reply that arrives after a stop request is neither shown nor stored.
                     if (value != null && !_closeThreadSync)
                     {

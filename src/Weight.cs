@@ -23,7 +23,7 @@ namespace SartoConnect
         public static readonly int[] WeightBaudRate = { 100, 300, 600, 1200, 2400, 4800, 9600, 19200, 38400, 57600, 115200, 230400, 460800, 921600 };
         public static readonly bool[] WeightDtrEnable = { true, false };
         public static readonly bool[] WeightRtsEnable = { true, false };
-        public static readonly int[] WeigthDataBits = { 5, 6, 7, 8 };
+        public static readonly int[] WeightDataBits = { 5, 6, 7, 8 };
 
         /// <summary>
         /// The member order matches the values of System.IO.Ports.StopBits: None, One, Two,
@@ -171,7 +171,7 @@ namespace SartoConnect
         /// </summary>      
         protected override void Dispose(bool disposing)
         {
-            DisConecttion();
+            Disconnection();
         }
         // ReSharper disable once UnusedMethodReturnValue.Global
         public void Clear()
@@ -339,7 +339,7 @@ namespace SartoConnect
 
         public void GetLine(out string line)
         {
-            // This must be set before the task starts, so that PauseToConnect and GetDataWeigth
+            // This must be set before the task starts, so that PauseToConnect and GetDataWeight
             // see the port as busy from the first command on.
             _defTimeOut = true;
             // The first measurement runs on the calling thread and returns its reading. The
@@ -443,7 +443,7 @@ namespace SartoConnect
         /// <summary>
         /// Качает данные
         /// </summary>
-        public string GetDataWeigth(string sbiCommand)
+        public string GetDataWeight(string sbiCommand)
         {        
             // While background timing is running, print requests return the last cached reading
             // without touching the port. This value is null until a sample has arrived.
@@ -462,7 +462,7 @@ namespace SartoConnect
                 }
                 catch (Exception ex)
                 {
-                    Log.ErrorException("GetDataWeigth: " + ex.Message+" ReadTimeout: "+ _sp.ReadTimeout + " WriteTimeout: " + _sp.WriteTimeout,ex);
+                    Log.ErrorException("GetDataWeight: " + ex.Message+" ReadTimeout: "+ _sp.ReadTimeout + " WriteTimeout: " + _sp.WriteTimeout,ex);
                     Log.Trace("BytesToRead="+ _sp.BytesToRead + " BytesToWrite=" + _sp.BytesToWrite);                
                     // Both buffers are emptied so that the next command does not pick up a late or
                     // partial reply. Callers receive null on any failure.
@@ -477,7 +477,7 @@ namespace SartoConnect
         /// <summary>
         /// Отключение весов
         /// </summary>
-        public void DisConecttion()
+        public void Disconnection()
         {
             if (_sp != null && _sp.IsOpen)
             {
@@ -509,7 +509,7 @@ namespace SartoConnect
                 string data;
                 lock (_portLock)
                 {
-                    // Nothing is left when GetDataWeigth has already taken the reply.
+                    // Nothing is left when GetDataWeight has already taken the reply.
                     if (_sp.BytesToRead == 0)
                     {
                         return;
