@@ -23,7 +23,7 @@ namespace SartoConnect
         /// Sample reading for the preview. Until the first info event it is null, TextReplace
         /// returns null, and the preview shows only the prefix and suffix.
         /// </summary>
-        private string _textExamle;
+        private string _textExample;
         /// <summary>
         /// Set by CloseThread and read by the polling task, hence volatile.
         /// </summary>
@@ -299,16 +299,16 @@ namespace SartoConnect
                         textBoxDis.Text = String.Format("{0} {1}", e1.Discreteness, e1.Unit);
 
                         // The preview sample depends on the scale's line format. It is kept in
-                        // _textExamle so the replacement text boxes can rebuild the preview.
+                        // _textExample so the replacement text boxes can rebuild the preview.
                         if (textBoxLineFormat.Text.Equals("16"))
                         {
-                            _textExamle = "+   1255.7 g  ";
-                            textBoxExample.Text = TextReplaceToAfter(textBoxTextTo.Text+TextReplace(_textExamle, textBoxOldText.Text, textBoxNewText.Text)+textBoxTextAfter.Text);
+                            _textExample = "+   1255.7 g  ";
+                            textBoxExample.Text = TextReplaceToAfter(textBoxTextTo.Text+TextReplace(_textExample, textBoxOldText.Text, textBoxNewText.Text)+textBoxTextAfter.Text);
                         }
                         else
                         {
-                            _textExamle = (textBoxExample.Text = "N     +   0.0003 g  ");
-                            textBoxExample.Text = TextReplaceToAfter(textBoxTextTo.Text+TextReplace(_textExamle, textBoxOldText.Text, textBoxNewText.Text)+textBoxTextAfter.Text);
+                            _textExample = (textBoxExample.Text = "N     +   0.0003 g  ");
+                            textBoxExample.Text = TextReplaceToAfter(textBoxTextTo.Text+TextReplace(_textExample, textBoxOldText.Text, textBoxNewText.Text)+textBoxTextAfter.Text);
                         }
                     };
 
@@ -366,7 +366,7 @@ namespace SartoConnect
                 buttonOpenClose.Enabled = true;
                 buttonOpenClose.Text = "Соединить";
                 Icon = _iconGray;
-                SetTextResultAsunc(String.Empty);
+                SetTextResultAsync(String.Empty);
                 // Empty text is never copied, so the clipboard keeps its contents.
                 ClipboardCopy("");
             }
@@ -377,7 +377,7 @@ namespace SartoConnect
         /// </summary>
         private void TextBoxTextAfterTextChanged(object sender, EventArgs e)
         {
-            textBoxExample.Text = TextReplaceToAfter(textBoxTextTo.Text + TextReplace(_textExamle, textBoxOldText.Text, textBoxNewText.Text) + textBoxTextAfter.Text);
+            textBoxExample.Text = TextReplaceToAfter(textBoxTextTo.Text + TextReplace(_textExample, textBoxOldText.Text, textBoxNewText.Text) + textBoxTextAfter.Text);
         }
 
         /// <summary>
@@ -385,7 +385,7 @@ namespace SartoConnect
         /// </summary>
         private void TextBoxTextToTextChanged(object sender, EventArgs e)
         {
-            textBoxExample.Text = TextReplaceToAfter(textBoxTextTo.Text + TextReplace(_textExamle, textBoxOldText.Text, textBoxNewText.Text) + textBoxTextAfter.Text);
+            textBoxExample.Text = TextReplaceToAfter(textBoxTextTo.Text + TextReplace(_textExample, textBoxOldText.Text, textBoxNewText.Text) + textBoxTextAfter.Text);
         }
 
         /// <summary>
@@ -393,7 +393,7 @@ namespace SartoConnect
         /// </summary>
         private void TextBoxNewTextTextChanged(object sender, EventArgs e)
         {
-            string text = TextReplace(_textExamle, textBoxOldText.Text, textBoxNewText.Text);
+            string text = TextReplace(_textExample, textBoxOldText.Text, textBoxNewText.Text);
             textBoxExample.Text = TextReplaceToAfter(textBoxTextTo.Text + text + textBoxTextAfter.Text);
         }
 
@@ -402,7 +402,7 @@ namespace SartoConnect
         /// </summary>
         private void TextBoxOldTextTextChanged(object sender, EventArgs e)
         {
-            string text = TextReplace(_textExamle, textBoxOldText.Text, textBoxNewText.Text);
+            string text = TextReplace(_textExample, textBoxOldText.Text, textBoxNewText.Text);
             textBoxExample.Text = TextReplaceToAfter(textBoxTextTo.Text + text + textBoxTextAfter.Text);
         }
 
@@ -488,7 +488,7 @@ namespace SartoConnect
             // zero period means rounds follow each other with only the per-command pause between
             // them.
             CloseThread();
-            SetTextResultAsunc(String.Empty);
+            SetTextResultAsync(String.Empty);
             _pauseTimer = 0;
             _pause = (int)numericUpDownPause.Value * 1000;
             _t = Task.Factory.StartNew(ThreadDataReceived);
@@ -516,7 +516,7 @@ namespace SartoConnect
             }
 
             CloseThread();
-            SetTextResultAsunc(String.Empty);
+            SetTextResultAsync(String.Empty);
 
             // Removing the handler first keeps exactly one subscription when print mode is chosen
             // again.
@@ -531,7 +531,7 @@ namespace SartoConnect
             // ones.
             CloseThread();
             string text = TextReplaceToAfter(textBoxTextTo.Text + TextReplace(e.Result, textBoxOldText.Text, textBoxNewText.Text) + textBoxTextAfter.Text);
-            SetTextResultAsunc(text);
+            SetTextResultAsync(text);
             if (checkBoxCopyBuff.Checked)
             {
                 ClipboardCopy(text);
@@ -558,7 +558,7 @@ namespace SartoConnect
             }
 
             CloseThread();
-            SetTextResultAsunc(String.Empty);
+            SetTextResultAsync(String.Empty);
 
             // Seconds from the spin box become milliseconds, e.g. 5 gives 5000. The 1–2000 range
             // keeps the product within int.
@@ -636,7 +636,7 @@ namespace SartoConnect
         /// <summary>
         /// Установить текст распознанный
         /// </summary>
-        private void SetTextResultAsunc(string value)
+        private void SetTextResultAsync(string value)
         {
             if (!textBoxResult.IsHandleCreated)
             {
@@ -749,11 +749,11 @@ namespace SartoConnect
                     {
                         string text = TextReplaceToAfter(textBoxTextTo.Text + TextReplace(value, textBoxOldText.Text, textBoxNewText.Text) + textBoxTextAfter.Text);
                         textBoxResultBuf += text;
-                        SetTextResultAsunc(text);
+                        SetTextResultAsync(text);
                     }
                     else
                     {
-                        SetTextResultAsunc("Ожидание");
+                        SetTextResultAsync("Ожидание");
                     }
                 }
 
