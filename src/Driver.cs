@@ -307,7 +307,7 @@ namespace SartoConnect
                         }
                         else
                         {
-                            _textExample = (textBoxExample.Text = "N     +   0.0003 g  ");
+                            _textExample = "N     +   0.0003 g  ";
                             textBoxExample.Text = TextReplaceToAfter(textBoxTextTo.Text+TextReplace(_textExample, textBoxOldText.Text, textBoxNewText.Text)+textBoxTextAfter.Text);
                         }
                     };
