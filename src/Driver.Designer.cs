@@ -37,7 +37,7 @@ namespace SartoConnect
             this.comboBoxDtr = new System.Windows.Forms.ComboBox();
             this.labelDtr = new System.Windows.Forms.Label();
             this.tabPage2 = new System.Windows.Forms.TabPage();
-            this.labelUintTime = new System.Windows.Forms.Label();
+            this.labelUnitTime = new System.Windows.Forms.Label();
             this.numericUpDownTimer = new System.Windows.Forms.NumericUpDown();
             this.radioButtonRealtime = new System.Windows.Forms.RadioButton();
             this.radioButtonPrint = new System.Windows.Forms.RadioButton();
@@ -297,7 +297,7 @@ namespace SartoConnect
             // 
             // tabPage2
             // 
-            this.tabPage2.Controls.Add(this.labelUintTime);
+            this.tabPage2.Controls.Add(this.labelUnitTime);
             this.tabPage2.Controls.Add(this.numericUpDownTimer);
             this.tabPage2.Controls.Add(this.radioButtonRealtime);
             this.tabPage2.Controls.Add(this.radioButtonPrint);
@@ -314,14 +314,14 @@ namespace SartoConnect
             this.tabPage2.Text = "Данные";
             this.tabPage2.UseVisualStyleBackColor = true;
             // 
-            // labelUintTime
+            // labelUnitTime
             // 
-            this.labelUintTime.AutoSize = true;
-            this.labelUintTime.Location = new System.Drawing.Point(129, 122);
-            this.labelUintTime.Name = "labelUintTime";
-            this.labelUintTime.Size = new System.Drawing.Size(28, 13);
-            this.labelUintTime.TabIndex = 27;
-            this.labelUintTime.Text = "сек.";
+            this.labelUnitTime.AutoSize = true;
+            this.labelUnitTime.Location = new System.Drawing.Point(129, 122);
+            this.labelUnitTime.Name = "labelUnitTime";
+            this.labelUnitTime.Size = new System.Drawing.Size(28, 13);
+            this.labelUnitTime.TabIndex = 27;
+            this.labelUnitTime.Text = "сек.";
             // 
             // numericUpDownTimer
             // 
@@ -950,7 +950,7 @@ namespace SartoConnect
         private System.Windows.Forms.Label labelDataBits;
         private System.Windows.Forms.TextBox textBoxDis;
         private System.Windows.Forms.Label labelDis;
-        private System.Windows.Forms.Label labelUintTime;
+        private System.Windows.Forms.Label labelUnitTime;
         private System.Windows.Forms.NumericUpDown numericUpDownTimer;
         private System.Windows.Forms.RadioButton radioButtonRealtime;
         private System.Windows.Forms.RadioButton radioButtonPrint;
