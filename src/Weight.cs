@@ -177,8 +177,8 @@ namespace SartoConnect
         public void Clear()
         {
             // The original timeouts are restored in finally, whatever the outcome.
-            var tmp = _sp.ReadTimeout;
-            var tmp1 = _sp.WriteTimeout;
+            var readTimeout = _sp.ReadTimeout;
+            var writeTimeout = _sp.WriteTimeout;
             _sp.ReadTimeout = 1000;
             _sp.WriteTimeout = 1000;
             int amountToClear = _sp.ReadBufferSize;
@@ -203,8 +203,8 @@ namespace SartoConnect
             {
                 _sp.DiscardInBuffer();
                 _sp.DiscardOutBuffer();
-                _sp.ReadTimeout = tmp;
-                _sp.WriteTimeout = tmp1;
+                _sp.ReadTimeout = readTimeout;
+                _sp.WriteTimeout = writeTimeout;
             }
         }
         // ReSharper disable once UnusedMethodReturnValue.Global
@@ -284,24 +284,24 @@ namespace SartoConnect
         private int GetLineFormat()
         {      
             var line = string.Empty;
-            int tmp=0;
+            int lineFormat=0;
             WeightInfoReceivedEventArgs.lineFormat = 0;
             try
             {
                 GetLine(out line);
                 // ReadTo strips the delimiter, so its two characters are added back. The result is
                 // the full frame length, which later becomes ReceivedBytesThreshold.
-                tmp = line.Length+ DefaultNewLine.Length;
-                Log.Trace("Формат Строки: " + tmp);
+                lineFormat = line.Length+ DefaultNewLine.Length;
+                Log.Trace("Формат Строки: " + lineFormat);
             }
             catch (Exception exception)
             {
                 Log.ErrorException(exception.Message, exception);
             }
             // Only 16- and 22-byte frames are accepted. Any other length closes the port and
-            // reports 0. A failed read leaves line null, so Length throws, tmp stays 0, and the
-            // port is closed.
-            switch (tmp)
+            // reports 0. A failed read leaves line null, so Length throws, lineFormat stays 0, and
+            // the port is closed.
+            switch (lineFormat)
             {
                 // A 14-character body: the value is in columns 0–9 and the unit in columns 11–13.
                 case 16: // 152         +   1.2345     kg
@@ -313,8 +313,8 @@ namespace SartoConnect
                         // The number of digits after the last point sets the step. "1.2345" gives
                         // ".2345", which is 4 digits, so the step is 0.0001. With no point, or a
                         // point at index 0, Discreteness keeps its previous value.
-                        double tmpp = WeightInfoReceivedEventArgs.data.Substring(pos).Length-1;
-                         WeightInfoReceivedEventArgs.discreteness = Discreteness = (decimal)((1/Math.Pow(10, tmpp)));
+                        double decimals = WeightInfoReceivedEventArgs.data.Substring(pos).Length-1;
+                         WeightInfoReceivedEventArgs.discreteness = Discreteness = (decimal)(1 / Math.Pow(10, decimals));
                     }
                     break;
                 // A 20-character body: a 6-character prefix, then the value in columns 6–15 and
@@ -324,8 +324,8 @@ namespace SartoConnect
                     var pos1 = WeightInfoReceivedEventArgs.data.LastIndexOf('.');
                     if (pos1 > 0)
                     {
-                        double tmpp1 = WeightInfoReceivedEventArgs.data.Substring(pos1).Length-1;
-                        WeightInfoReceivedEventArgs.discreteness = Discreteness = (decimal)(1 / Math.Pow(10, tmpp1));
+                        double decimals = WeightInfoReceivedEventArgs.data.Substring(pos1).Length-1;
+                        WeightInfoReceivedEventArgs.discreteness = Discreteness = (decimal)(1 / Math.Pow(10, decimals));
                     }
                     WeightInfoReceivedEventArgs.unit = line.Substring(17, 3).Trim();
                     break;
@@ -333,8 +333,8 @@ namespace SartoConnect
                     _sp.Close();
                     return 0;                 
             }     
-            WeightInfoReceivedEventArgs.lineFormat = tmp;
-            return tmp;
+            WeightInfoReceivedEventArgs.lineFormat = lineFormat;
+            return lineFormat;
         }
 
         public void GetLine(out string line)
@@ -382,10 +382,10 @@ namespace SartoConnect
             time.Stop();
             // Adds a 300 ms margin to the measured round trip, so a reply that takes 120 ms gives
             // a timeout of 420 ms.
-            var tmp = (int)time.Elapsed.TotalMilliseconds + 300;
-            Log.Trace("Timeout: "+ tmp);
+            var timeOut = (int)time.Elapsed.TotalMilliseconds + 300;
+            Log.Trace("Timeout: "+ timeOut);
 
-            return tmp;
+            return timeOut;
         }
 
         private void PauseToConnect()
